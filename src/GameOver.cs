@@ -1,0 +1,63 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the winnings; earn must be set before this scene loads.
+/// </summary>
+public class GameOver : MonoBehaviour {
+	
+	public AudioClip gameOverSound;
+	
+	public static string earn;
+	int score;
+	string congrats;
+	
+	void Start () {
+		Admob.bannerView.Hide();
+		gameObject.GetComponent<AudioSource>().clip = gameOverSound;
+        gameObject.GetComponent<AudioSource>().Play();
+		
+		// earn must be the currency, then digits with dot separators: "$ 32.000" becomes " 32000",
+		// which int.Parse reads as 32000. Any other text makes it throw.
+		string finalEarn = earn.Replace(DialogDictionary.currency,string.Empty);
+		finalEarn = finalEarn.Replace(".",string.Empty);
+		score = int.Parse(finalEarn);
+				
+		if(Millionaire.isGameover)
+		{
+			congrats = "Game Over! You got";
+		}
+		else
+		{
+			congrats = DialogDictionary.gameoverDialog;
+		}
+	}
+	
+	void Update () {
+		RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
+		// Escape is also the Android back key.
+		if(Input.GetKeyDown(KeyCode.Escape))
+		{
+			Application.LoadLevel("main menu");	
+		}
+	}
+	
+	void OnGUI()
+	{
+		GUIScale.ResizeGUI();
+		
+		GUIStyle style = new GUIStyle();
+		style.alignment = TextAnchor.MiddleCenter;
+		style.normal.textColor = Color.white;
+		style.fontSize = 50;
+		GUI.Label(new Rect(530, 180, 200, 300), congrats, style);
+
+		style.alignment = TextAnchor.MiddleCenter;
+		style.normal.textColor = Color.yellow;
+		style.fontSize = 100;
+		if(earn.Equals(string.Empty))
+		{
+			earn = "0";
+		}
+		GUI.Label(new Rect(530, 280, 200, 300), earn, style);
+	}
+}
