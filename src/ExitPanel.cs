@@ -114,7 +114,7 @@ public class ExitPanel : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		GUIScale.ResizeGUI();
+		Position.ResizeGUI();
 		
 		GUIStyle style = new GUIStyle();
 		style.alignment = TextAnchor.MiddleCenter;

@@ -43,7 +43,7 @@ public class GameOver : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		GUIScale.ResizeGUI();
+		Position.ResizeGUI();
 		
 		GUIStyle style = new GUIStyle();
 		style.alignment = TextAnchor.MiddleCenter;

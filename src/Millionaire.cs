@@ -97,7 +97,7 @@ public class Millionaire : MonoBehaviour {
 
 		// OnGUI runs at least twice per frame (layout and repaint events), so each call takes half
 		// of deltaTime.
-		GUIScale.ResizeGUI ();
+		Position.ResizeGUI ();
 
 		if (!isPaused) {
 			timer -= Time.deltaTime/2;

@@ -116,7 +116,7 @@ public class PassPanel : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		GUIScale.ResizeGUI();
+		Position.ResizeGUI();
 		
 		GUIStyle style = new GUIStyle();
 		style.alignment = TextAnchor.MiddleCenter;

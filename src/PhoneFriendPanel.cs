@@ -68,7 +68,7 @@ public class PhoneFriendPanel : MonoBehaviour {
 	}
 
 	void OnGUI(){
-		GUIScale.ResizeGUI ();
+		Position.ResizeGUI ();
 		GUIStyle style = new GUIStyle ();
 		style.alignment = TextAnchor.MiddleCenter;
 		style.normal.textColor = Color.white;

@@ -110,7 +110,7 @@ public class RestartPanel : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		GUIScale.ResizeGUI();
+		Position.ResizeGUI();
 		
 		GUIStyle style = new GUIStyle();
 		style.alignment = TextAnchor.MiddleCenter;
