@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 /// </summary>
 public abstract class DaftarSoal {
 
-	Soal selectedSoal;
+	public Soal selectedSoal;
 
 	public abstract Soal createSoal (string language);
 }
