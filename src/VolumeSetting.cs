@@ -21,5 +21,6 @@ public class VolumeSetting : MonoBehaviour {
 	void Update () {
 		// Read every frame, so the static always matches the slider.
 		volume = volumeSlider.GetComponent<Slider>().value;
+		AudioListener.volume = volume;
 	}
 }
