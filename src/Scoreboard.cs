@@ -25,10 +25,10 @@ public class Scoreboard : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		Debug.Log ("Skor Benar: " + scoreBenar + " Skor salah: " + scoreSalah);
-		// With integer division and a totalSoal of 10, a wrong count of 10 or more gives 3 stars,
-		// 6 to 9 gives 2, and anything else gives 3. A totalSoal of 0 always gives 3.
+		// With integer division and a totalSoal of 10, a wrong count of 10 or more gives 1 star,
+		// 6 to 9 gives 2, and anything else gives 3. A totalSoal of 0 always gives 1.
 		if (scoreSalah >= totalSoal) {
-			gotStar = 3;
+			gotStar = 1;
 		} else if (scoreSalah > totalSoal / 2) {
 			gotStar = 2;
 		} else {
