@@ -170,10 +170,10 @@ public class Millionaire : MonoBehaviour {
 		cashStyle.normal.textColor = Color.yellow;
 		GUI.Label (new Rect(1050,-100,200,300), DialogDictionary.currency+" "+currentCash, cashStyle);
 
-		// This refreshes at levels 0, 5 and 10, e.g. at level 5 safeCash becomes cash[5]. That is
-		// the amount paid out at game over.
+		// This refreshes at levels 0, 5, 10 and 15, e.g. at level 5 safeCash becomes the cash
+		// reached, cash[4]. That is the amount paid out at game over.
 		if (nomorCurrentSoal % 5 == 0) {
-			safeCash = cash[nomorCurrentSoal] ;
+			safeCash = currentCash;
 		}
 
 		cashStyle.normal.textColor = Color.white;
@@ -227,17 +227,19 @@ public class Millionaire : MonoBehaviour {
 
 	void generateSoal(){
 
-		// After the fifteenth question, or once isGameover is set, the safe amount is stored and
-		// the game over scene is loaded.
+		// After the fifteenth question the top prize, or once isGameover is set the safe amount,
+		// is stored and the game over scene is loaded.
 		if (nomorCurrentSoal+1 > 15 || isGameover) {
-			GameOver.earn = safeCash;
+			GameOver.earn = isGameover ? safeCash : DialogDictionary.maxWin;
 			Admob.bannerView.Hide ();
 			Admob.ShowInterstitial ();
 			Application.LoadLevel ("game over");
+			return;
 		}
 
 		isPaused = false;
 		timer = 31;
+		isTickSoundPlay = false;
 		enableClick (true);
 
 		// One question is picked at random from the pool for the current level.
@@ -349,6 +351,7 @@ public class Millionaire : MonoBehaviour {
 			PassPanel.passState = PassPanel.PassState.disappear;
 			PhoneFriendPanel.phoneFriendState = PhoneFriendPanel.PhoneFriendState.disappear;
 			AskAudiencePanel.askAudienceState = AskAudiencePanel.AskAudienceState.disappear;
+			RestartPanel.restartState = RestartPanel.RestartState.appear;
 			yield return new WaitForSeconds (GetComponent<AudioSource>().clip.length);
 			isGameover = true;
 			generateSoal();
@@ -356,8 +359,8 @@ public class Millionaire : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Ends the round when the countdown reaches zero. It closes the panels and waits for the
-	/// wrong-answer sound before going to game over.
+	/// Ends the round when the countdown reaches zero. It closes the panels, shows the restart
+	/// panel and waits for the wrong-answer sound before going to game over.
 	/// </summary>
 	IEnumerator timeIsUp(){
 		RestartPanel.isTimesUp = true;
@@ -372,6 +375,7 @@ public class Millionaire : MonoBehaviour {
 
 		ExitPanel.exitState = ExitPanel.ExitState.disappear;
 		PassPanel.passState = PassPanel.PassState.disappear;
+		RestartPanel.restartState = RestartPanel.RestartState.appear;
 
 			yield return new WaitForSeconds (GetComponent<AudioSource>().clip.length);
 			isGameover = true;
@@ -452,7 +456,8 @@ public class Millionaire : MonoBehaviour {
 	}
 
 	void playTick(){
-		// isTickSoundPlay is only cleared in Start, so the tick plays at most once per scene.
+		// isTickSoundPlay is cleared with the timer for each new question, so the tick plays once
+		// per question.
 		if (!isTickSoundPlay) {
 			GetComponent<AudioSource>().clip = audioTimer;
 			GetComponent<AudioSource>().Play ();
