@@ -45,7 +45,7 @@ public class Player
 		string command = words.Length > 0 ? words[0] : string.Empty;
 		string name = string.Join (" ", words.Skip (1));
 		return Capture (() => {
-			float seconds;
+			float number;
 			if (command == "tap" && name.Length > 0) {
 				if (Engine.Tap (name))
 					Frames (1);
@@ -54,11 +54,11 @@ public class Player
 			} else if (command == "back") {
 				Engine.Back ();
 				Frames (1);
-			} else if (command == "wait" && float.TryParse (name, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) {
-				Frames ((int)Math.Round (seconds / Time.deltaTime));
+			} else if (command == "wait" && float.TryParse (name, NumberStyles.Float, CultureInfo.InvariantCulture, out number)) {
+				Frames ((int)Math.Round (number / Time.deltaTime));
 			} else if (command == "slide" && words.Length == 3 && GameObject.Find (words[1])?.GetComponent<Slider> () != null
-				&& float.TryParse (words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) {
-				GameObject.Find (words[1]).GetComponent<Slider> ().value = seconds;
+				&& float.TryParse (words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out number)) {
+				GameObject.Find (words[1]).GetComponent<Slider> ().value = number;
 				Frames (1);
 			} else {
 				Engine.Out.WriteLine (help);
