@@ -17,10 +17,10 @@ public class GameOver : MonoBehaviour {
         gameObject.GetComponent<AudioSource>().Play();
 		
 		// earn must be the currency, then digits with dot separators: "$ 32.000" becomes " 32000",
-		// which int.Parse reads as 32000. Any other text makes it throw.
+		// which int.TryParse reads as 32000. Any other text, such as an empty earn, gives 0.
 		string finalEarn = earn.Replace(DialogDictionary.currency,string.Empty);
 		finalEarn = finalEarn.Replace(".",string.Empty);
-		score = int.Parse(finalEarn);
+		int.TryParse(finalEarn, out score);
 				
 		if(Millionaire.isGameover)
 		{

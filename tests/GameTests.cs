@@ -36,6 +36,11 @@ public class GameTests
 		Assert.Contains ("Game Over! You got", lines);
 		Assert.Contains ("0", lines);
 		Assert.Contains ("scene: main menu", player.Do ("back"));
+
+		GameOver.earn = string.Empty;
+		lines = Play.Lines (new Player ("game over").opening);
+		Assert.Contains ("Game Over! You got", lines);
+		Assert.Contains ("0", lines);
 	}
 
 	[Fact]
