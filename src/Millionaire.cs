@@ -103,11 +103,13 @@ public class Millionaire : MonoBehaviour {
 			timer -= Time.deltaTime/2;
 		}
 
-		// The timer is clamped at zero. timeIsUp is started again on each call while it stays at
-		// zero, and isTimeUpAudioPlay keeps its sound to a single play.
+		// The timer is clamped at zero. timeIsUp is started once, as its first call sets
+		// isTimeUpAudioPlay.
 		if (timer <= 0) {
 			timer = 0;
-			StartCoroutine(timeIsUp ());
+			if (!isTimeUpAudioPlay) {
+				StartCoroutine(timeIsUp ());
+			}
 		} else if (timer == 28) {
 							
 		}
@@ -210,7 +212,9 @@ public class Millionaire : MonoBehaviour {
 					passGame();
 				}
 			}
-		} else if (Input.GetKeyDown(KeyCode.Escape)) {
+		}
+		// The back key counts wherever the pointer was last left.
+		if (Input.GetKeyDown(KeyCode.Escape)) {
 			Admob.ShowInterstitial();
 			Debug.Log("show inters");
 			exitGame();
