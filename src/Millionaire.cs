@@ -95,12 +95,12 @@ public class Millionaire : MonoBehaviour {
 
 	void OnGUI(){
 
-		// OnGUI runs at least twice per frame (layout and repaint events), so each call takes half
-		// of deltaTime.
+		// OnGUI runs once for each GUI event, at least twice per frame (layout and repaint), so
+		// the timer counts down on the repaint event alone.
 		Position.ResizeGUI ();
 
-		if (!isPaused) {
-			timer -= Time.deltaTime/2;
+		if (!isPaused && Event.current.type == EventType.Repaint) {
+			timer -= Time.deltaTime;
 		}
 
 		// The timer is clamped at zero. timeIsUp is started once, as its first call sets

@@ -226,6 +226,18 @@ namespace UnityEngine
 		public Font font;
 	}
 
+	public enum EventType { Layout, Repaint }
+
+	/// <summary>The GUI event that OnGUI runs for: each frame a layout, then a repaint.</summary>
+	public class Event
+	{
+		public EventType type;
+
+		public static Event current {
+			get { return new Event { type = Engine.repaint ? EventType.Repaint : EventType.Layout }; }
+		}
+	}
+
 	/// <summary>Draws nothing: a label's text is kept for the frame's repaint.</summary>
 	public static class GUI
 	{
