@@ -17,7 +17,7 @@ public class ExitPanel : MonoBehaviour {
     
 	public static string messages = string.Empty;
 	public static string cash = string.Empty;
-	GameObject gameobjectPass;
+	GameObject gameobjectExit;
 	public static ExitState exitState;
 	
 	public string[] mainListButtonName;
@@ -36,7 +36,7 @@ public class ExitPanel : MonoBehaviour {
 		RestartPanel.cash = string.Empty;
 		isWantToExit = false;
 		messages = string.Empty;
-		gameobjectPass = GameObject.Find("exit_panel");
+		gameobjectExit = GameObject.Find("exit_panel");
 		exitState = ExitState.disappear;
 		isActived = false;
 		showMessages = false;
@@ -57,9 +57,9 @@ public class ExitPanel : MonoBehaviour {
 			setActiveMainButton(false);
 			// Moves down 20 units per second until y drops below 2. The text is shown only after
 			// that, never while the panel slides.
-			if(gameobjectPass.transform.position.y>=2f)
+			if(gameobjectExit.transform.position.y>=2f)
 			{
-				gameobjectPass.transform.Translate(Vector3.down * (Time.deltaTime*20), Space.Self);
+				gameobjectExit.transform.Translate(Vector3.down * (Time.deltaTime*20), Space.Self);
 			}
 			else
 			{
@@ -72,9 +72,9 @@ public class ExitPanel : MonoBehaviour {
 			showMessages = false;
 			setActiveMainButton(true);
 			// Rises until just past 10.7; the last step can overshoot by one frame's movement.
-			if(gameobjectPass.transform.position.y<=10.7)
+			if(gameobjectExit.transform.position.y<=10.7)
 			{
-				gameobjectPass.transform.Translate(Vector3.up * (Time.deltaTime*20), Space.Self);
+				gameobjectExit.transform.Translate(Vector3.up * (Time.deltaTime*20), Space.Self);
 			}
 			isActived = true;
 		}
