@@ -408,18 +408,17 @@ public class Millionaire : MonoBehaviour {
 	/// Toggles the colliders of objects jawab_A to jawab_D, which are looked up by name.
 	/// </summary>
 	void enableClick(bool enabled){
-		for (int i = 0; i < 4; i++) {
-			char[] candAnswer = availableAnswer.ToCharArray();
+		for (int i = 0; i < availableAnswer.Length; i++) {
 			if (enabled) {
-				GameObject.Find ("jawab_" + candAnswer[i]).GetComponent<BoxCollider2D> ().enabled = true;
+				GameObject.Find ("jawab_" + availableAnswer[i]).GetComponent<BoxCollider2D> ().enabled = true;
 			} else {
-				GameObject.Find ("jawab_" + candAnswer[i]).GetComponent<BoxCollider2D> ().enabled = false;
+				GameObject.Find ("jawab_" + availableAnswer[i]).GetComponent<BoxCollider2D> ().enabled = false;
 			}
 		}
 	}
 
 	void enableBantuan(bool enabled){
-		for (int i = 0; i < 3; i++) {
+		for (int i = 0; i < bantuan.Length; i++) {
 			if (enabled) {
 				GameObject.Find ("bantuan_" + bantuan [i]).GetComponent<PolygonCollider2D> ().enabled = true;
 			} else {
@@ -432,10 +431,9 @@ public class Millionaire : MonoBehaviour {
 	/// Hides the lock and correct markers on all four answers before the next question is shown.
 	/// </summary>
 	void resetJawaban(){
-		char[] candAnswer = availableAnswer.ToCharArray();
-		for (int i = 0; i < 4; i++) {
-			GameObject.Find ("lock_" + candAnswer[i]).GetComponent<SpriteRenderer> ().enabled = false;
-			GameObject.Find ("correct_" + candAnswer[i]).GetComponent<SpriteRenderer> ().enabled = false;
+		for (int i = 0; i < availableAnswer.Length; i++) {
+			GameObject.Find ("lock_" + availableAnswer[i]).GetComponent<SpriteRenderer> ().enabled = false;
+			GameObject.Find ("correct_" + availableAnswer[i]).GetComponent<SpriteRenderer> ().enabled = false;
 		}
 	}
 
