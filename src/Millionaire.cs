@@ -279,16 +279,16 @@ public class Millionaire : MonoBehaviour {
 			GameObject.Find ("disable_fifty").GetComponent<SpriteRenderer> ().enabled = true;
 			string[] candAnswer = { "A", "B", "C", "D" };
 
-			int i = 0, K = 0, temp = 0;
+			int i = 0, K = 0, lastRemoved = 0;
 			// Removes exactly two wrong answers by clearing their text and their collider. Because
-			// only two are taken, checking K against the previous pick is enough to keep them
-			// distinct. temp starts at 0, so A is never the first removal.
+			// only two are taken, checking K against the last removal is enough to keep them
+			// distinct. lastRemoved starts at 0, so A is never the first removal.
 			while (i < 2) {
 				K = Random.Range (0, candAnswer.Length);
-				if (!candAnswer [K].Equals (jawabanBenar) && K != temp) { 
+				if (!candAnswer [K].Equals (jawabanBenar) && K != lastRemoved) { 
 					jawaban [K] = string.Empty; 
 					GameObject.Find ("jawab_" + candAnswer [K]).GetComponent<BoxCollider2D> ().enabled = false;
-					temp = K;
+					lastRemoved = K;
 					i++;
 				}
 			}
