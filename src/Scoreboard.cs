@@ -100,7 +100,6 @@ public class Scoreboard : MonoBehaviour {
 	/// centred in inColor. GUIStyle is a reference type, so the caller's style ends with inColor.
 	/// </summary>
 	public static void DrawOutline(Rect position, string text, GUIStyle style, Color outColor, Color inColor){
-		var backupStyle = style;
 		style.normal.textColor = outColor;
 		position.x--;
 		GUI.Label (position, text, style);
@@ -114,7 +113,6 @@ public class Scoreboard : MonoBehaviour {
 		position.y--;
 		style.normal.textColor = inColor;
 		GUI.Label (position, text, style);
-		style = backupStyle;
 	}
 
 	IEnumerator playSoundThenSetDefault(){
