@@ -100,8 +100,8 @@ public class AskAudiencePanel : MonoBehaviour {
 	}
 
 	private void setActiveMainButton(bool set){
-		foreach (GameObject r in gameobjectMainButton) {
-			r.SetActive (set);
+		foreach (GameObject gameobject in gameobjectMainButton) {
+			gameobject.SetActive (set);
 		}
 	}
 }

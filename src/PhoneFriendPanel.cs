@@ -82,8 +82,8 @@ public class PhoneFriendPanel : MonoBehaviour {
 	}
 
 	private void setActiveMainButton(bool set){
-		foreach (GameObject r in gameobjectMainButton) {
-			r.SetActive (set);
+		foreach (GameObject gameobject in gameobjectMainButton) {
+			gameobject.SetActive (set);
 		}
 	}
 }
