@@ -33,7 +33,6 @@ public class GameOver : MonoBehaviour {
 	}
 	
 	void Update () {
-		RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 		// Escape is also the Android back key.
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{
